@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.IO;
+
+namespace PDFConverterWin
+{
+    class FileHelper
+    {
+      /// <summary>
+      /// A relative path, so the log lands in the process's current directory.
+      /// </summary>
+      public static string  Path = "log.csv";
+        /// <summary>
+        /// 获得目录下所有文件
+        /// </summary>
+        /// <param name="dir">目录</param>
+        /// <param name="extensions">类型集合 例如".jpg.gif.bmp"</param>
+        /// <returns></returns>
+        public static List<FileInfo> GetAllFiles(DirectoryInfo dir, string extensions)
+        {
+            List<FileInfo> files = new List<FileInfo>();
+            // A listing failure ends the scan of that folder only. Files already gathered from it
+            // are kept, and its sibling folders are still scanned.
+            try
+            {
+                //搜索文件
+                FileInfo[] fileInfos = dir.GetFiles();
+                foreach (FileInfo fileInfo in fileInfos)
+                {
+                    if (extensions != null)
+                    {
+                        // Substring search in the concatenated list, so entries are written as
+                        // ".ext" runs and must be lowercase to match the lowered extension.
+                        if (extensions.IndexOf(fileInfo.Extension.ToLower()) != -1)
+                        {
+                            files.Add(fileInfo);
+                        }
+                    }
+                    else
+                    {
+                        files.Add(fileInfo);
+                    }
+                }
+                //搜索目录，并递归
+                DirectoryInfo[] dirInfos = dir.GetDirectories();
+                foreach (DirectoryInfo dirInfo in dirInfos)
+                {
+                    // Depth-first order: a folder's own files come before those of its subfolders.
+                    files.AddRange(GetAllFiles(dirInfo, extensions));
+                }
+            }
+            catch (Exception)
+            {
+            }
+            return files;
+        }
+        /// <summary>
+        /// 写入日志
+        /// </summary>
+        /// <param name="strings"></param>
+        public static void log(string strings)
+        {
+            File.AppendAllText(Path, strings, Encoding.UTF8);
+
+        }
+    }
+}
