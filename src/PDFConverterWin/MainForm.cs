@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using GarmevexCommon;
 
 namespace PDFConverterWin
 {
@@ -45,7 +46,7 @@ namespace PDFConverterWin
         #region 通用事件
         private void ll_pdfcvt_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            System.Diagnostics.Process.Start("http://garnoza.example");
+            FileHelper.open("http://garnoza.example");
         }
 
         private void bt_source_Click(object sender, EventArgs e)
@@ -141,7 +142,7 @@ namespace PDFConverterWin
             else
             if (fileTypes == "")
             {
-                MessageBox.Show("请操作步骤3:选择将PDF生成到哪个文件夹 ");
+                MessageBox.Show("请操作步骤2: 选择你要转换的文件类型");
             }
             else
             {
@@ -187,10 +188,10 @@ namespace PDFConverterWin
                     // For that file this yields "\sub", split into "" and "sub". The empty first
                     // part leaves the target root itself, and each later part creates one folder
                     // level.
-                    string[] folders = fileInfo.FullName.Replace(sourceFolderPath, "").Replace("\\" + fileInfo.Name, "").Split('\\');
+                    string[] folders = fileInfo.FullName.Replace(sourceFolderPath, "").Replace(Path.DirectorySeparatorChar + fileInfo.Name, "").Split(Path.DirectorySeparatorChar);
                     foreach (string folder in folders)
                     {
-                        targetFolder += "\\" + folder;
+                        targetFolder += Path.DirectorySeparatorChar + folder;
                         if (!Directory.Exists(targetFolder))
                         {
                             Directory.CreateDirectory(targetFolder);
@@ -243,7 +244,7 @@ namespace PDFConverterWin
                 //写入日志文件
                 FileHelper.log(log);
             }
-            lb_log.Text = "转换完成！\n 转换日志 ：转换日志.txt";
+            lb_log.Text = "转换完成！\n 转换日志 ：" + FileHelper.Path;
         }
         #endregion
 

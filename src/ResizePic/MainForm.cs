@@ -38,7 +38,7 @@ namespace ResizePic
         /// This matches the desktop radio button, which starts checked.
         /// </summary>
         private string targetPath = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
-        private string fileTypes = ".jpg.png.jpeg.bmp.tif.git";
+        private string fileTypes = ".jpg.png.jpeg.bmp.tif.gif";
         private FontDialog fontDialog1;
         private ColorDialog colorDialog1;
         private Button btn_font;
@@ -61,7 +61,7 @@ namespace ResizePic
 
         private void ll_pdfcvt_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            System.Diagnostics.Process.Start("http://utility-suite.example");
+            FileHelper.open("http://utility-suite.example");
         }
 		
 		/// <summary>
@@ -214,7 +214,7 @@ namespace ResizePic
 		{
             lb_log.Text = "Scanning for images in selected folder...";
             DirectoryInfo dir = new DirectoryInfo(sourcePath);
-            List<FileInfo> flist = FileHelper.GetAllFiles(dir,null,fileTypes);
+            List<FileInfo> flist = FileHelper.GetAllFiles(dir,fileTypes);
             lb_log.Text = "Total files to process: " + flist.Count + ", starting...";
             // Value is set while the default range still holds 1, so raising Minimum to 1
             // afterwards keeps Value in range. Each file then steps the bar once toward Count.
@@ -224,7 +224,7 @@ namespace ResizePic
             pb_present.Step = 1;
             // The folder name has one-second precision, so each run in a different second writes
             // to a fresh folder under the chosen target.
-            string tpath = targetPath + "\\ModifiedImages_" + DateTime.Now.ToString("yyyyMMddHHmmss");
+            string tpath = targetPath + Path.DirectorySeparatorChar + "ModifiedImages_" + DateTime.Now.ToString("yyyyMMddHHmmss");
             if (!Directory.Exists(tpath)) Directory.CreateDirectory(tpath);
 
 			int fn = flist.Count;
@@ -242,11 +242,11 @@ namespace ResizePic
                 // For C:\in\a\b.jpg this gives "\a", which splits into "" and "a". The empty first
                 // part only re-adds the existing output folder. A file at the top level gives ""
                 // and creates nothing new.
-                string relativePath = fi.FullName.Replace(sourcePath, "").Replace("\\" + fi.Name, "");
-                string[] arr = relativePath.Split(new char[] { '\\' });
+                string relativePath = fi.FullName.Replace(sourcePath, "").Replace(Path.DirectorySeparatorChar + fi.Name, "");
+                string[] arr = relativePath.Split(new char[] { Path.DirectorySeparatorChar });
                 foreach (string folderName in arr)
                 {
-                    path0 = path0 + "\\" + folderName;
+                    path0 = path0 + Path.DirectorySeparatorChar + folderName;
                     if (!Directory.Exists(path0))
                     {
                         Directory.CreateDirectory(path0);
@@ -267,7 +267,7 @@ namespace ResizePic
                 FileHelper.log(msg);
             }
             lb_log.Text = "\nProcessing complete!\nFiles saved to: "	+tpath;
-            System.Diagnostics.Process.Start(tpath);
+            FileHelper.open(tpath);
 		}
 
         private void tb_height_KeyPress(object sender, KeyPressEventArgs e)

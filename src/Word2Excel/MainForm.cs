@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
+using GarmevexCommon;
 
 namespace Word2Excel
 {
@@ -15,11 +16,10 @@ namespace Word2Excel
         // 默认生成到桌面
         private String targetPath = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
         /// <summary>
-        /// Holds the selected extensions as one string; it starts with Word, PDF and TXT, while the
-        /// PPT box is also checked by default, so ".ppt.pptx" is only added once that box is
-        /// toggled.
+        /// Holds the selected extensions as one string; it starts with all four groups, as all four
+        /// boxes are checked by default.
         /// </summary>
-        private String fileTypes = ".doc.docx.pdf.txt";
+        private String fileTypes = ".doc.docx.pdf.txt.ppt.pptx";
         #region 开始界面
 
         public MainForm()
@@ -35,7 +35,7 @@ namespace Word2Excel
         /// <param name="e"></param>
         private void llHomePage_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            System.Diagnostics.Process.Start("http://vendor.example");
+            FileHelper.open("http://vendor.example");
         }
 
         #endregion
@@ -308,11 +308,11 @@ namespace Word2Excel
 
                 // 最后将提取到的数据保存到excel
                 
-                String excelPath = targetPath +  "\\提取数据" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".xlsx";
+                String excelPath = targetPath + Path.DirectorySeparatorChar + "提取数据" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".xlsx";
                 TXTHelper.saveExcel(excelPath, dataTable);
                 lb_log.Text = "完成！\nExcel已保存到：\n" + excelPath;
                 // Opens the saved workbook with whatever program is registered for .xlsx.
-                System.Diagnostics.Process.Start(excelPath);
+                FileHelper.open(excelPath);
 
             }
 

@@ -2,13 +2,13 @@ using Microsoft.Win32;
 using System;
 using System.Linq;
 
-namespace PDFConverterWin
+namespace GarmevexCommon
 {
     /// <summary>
     /// Trial state lives in one HKCU registry value. A small number is the count of starts left; a
     /// value above 100000 is a Unix-seconds expiry written by activation.
     /// </summary>
-    class Auth
+    public class Auth
     {
         private static readonly string[] codeSet = { "asx7", "ce2l", "3hzw", "b5gj", "6odt", "ivnu", "m1y", "0r9", "pq4", "8fk" };
         //尝试次数

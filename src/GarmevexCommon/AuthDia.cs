@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-namespace PDFConverterWin
+namespace GarmevexCommon
 {
     /// <summary>
     /// Shown by Auth.checkAuth when the trial or an activation has run out. checkAuth returns false
@@ -61,7 +61,7 @@ namespace PDFConverterWin
 
         private void ll_pay_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            System.Diagnostics.Process.Start("http://pay.garnoza.example");
+            FileHelper.open("http://pay.garnoza.example");
         }
 
         protected override void Dispose(bool disposing)

@@ -2,10 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.IO;
+using System.ComponentModel;
+using System.Diagnostics;
 
-namespace PDFConverterWin
+namespace GarmevexCommon
 {
-    class FileHelper
+    public class FileHelper
     {
       /// <summary>
       /// A relative path, so the log lands in the process's current directory.
@@ -63,6 +65,23 @@ namespace PDFConverterWin
         {
             File.AppendAllText(Path, strings, Encoding.UTF8);
 
+        }
+        /// <summary>
+        /// Opens a folder, file or URL with the system's handler. Mono here refuses Process.Start
+        /// for anything but a program, so it hands the path to xdg-open instead.
+        /// </summary>
+        public static void open(string path)
+        {
+            try
+            {
+                Process.Start(path);
+            }
+            catch (Win32Exception)
+            {
+                ProcessStartInfo info = new ProcessStartInfo("xdg-open", "\"" + path + "\"");
+                info.UseShellExecute = false;
+                Process.Start(info);
+            }
         }
     }
 }
