@@ -104,7 +104,7 @@ namespace Tests
         public void SavedGridLoadsBack()
         {
             string csv = Path.Combine(Ui.NewFolder(), "grid.csv");
-            object[][] rows = { new object[] { "姓名", "姓名：|名字：", @"\r", "" }, new object[] { "年龄", "年龄：", "岁", "2" } };
+            object[][] rows = { new object[] { "姓名", "姓名：|名字：", @"\r", "" }, new object[] { "年龄", "年龄：", "岁", "2" }, new object[] { "前缀", "HT-", null, "3" } };
             using (MainForm form = Open(rows))
                 Assert.Equal(new[] { "保存", "数据被导出到：" + csv }, Ui.Click(form, "bt_save", csv).Where(m => !m.Contains("?")));
             using (MainForm form = Open())
@@ -112,7 +112,12 @@ namespace Tests
                 Assert.Equal(new[] { "选择CSV文件" }, Ui.Click(form, "bt_load", csv));
                 DataGridView grid = Ui.Get<DataGridView>(form, "dgv_excel");
                 Assert.Equal(new[] { "列名", "前关键字", "后关键字", "截取长度" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
-                Assert.Equal(rows.Select(r => r.Select(v => v.ToString())), Enumerable.Range(0, 2).Select(i => grid.Rows[i].Cells.Cast<DataGridViewCell>().Select(c => c.Value.ToString())));
+                Assert.Equal(rows.Select(r => r.Select(v => v + "")), Enumerable.Range(0, 3).Select(i => grid.Rows[i].Cells.Cast<DataGridViewCell>().Select(c => c.Value.ToString())));
+                DataTable table = new DataTable();
+                foreach (string column in new[] { "姓名", "年龄", "前缀" })
+                    table.Columns.Add(column);
+                // An end keyword left empty in the file loads as DBNull and must not stop the cut.
+                Assert.Equal("001", ((DataRow)Ui.Call(form, "getKeywords", "合同编号：HT-001\r\n", table))["前缀"]);
             }
         }
 

@@ -386,7 +386,7 @@ namespace Word2Excel
                         // 前关键字之后的全部内容
                         value = content.Substring(start_index + keyLength);
                         // 要取后关键字
-                        if (end_keyword != null)
+                        if (end_keyword != null && end_keyword != DBNull.Value)
                         {
                             String[] end_keywords = end_keyword.ToString().Split(split);
                             int end_index = -1;
