@@ -19,11 +19,16 @@ namespace Tests
                 Ui.Make(Path.Combine(source, document), "Text of " + document);
             Ui.Make(Path.Combine(source, "old.docx"), "new");
             File.WriteAllText(Path.Combine(source, "old.pdf"), "kept");
+            // Neither a file without extension nor one whose extension starts a listed one is converted.
+            File.WriteAllText(Path.Combine(source, "notes"), "x");
+            File.WriteAllText(Path.Combine(source, "w3.do"), "x");
             Environment.CurrentDirectory = Ui.NewFolder();
             using (MainForm form = new MainForm())
             {
                 form.Show();
                 Ui.Set(form, "sourcePath", source);
+                // The bar as a run on a folder with nothing to convert leaves it.
+                Ui.Get<ProgressBar>(form, "pb_present").Maximum = 0;
                 Assert.Empty(Ui.Click(form, "bt_start"));
                 Assert.EndsWith("log.csv", Ui.Get<Label>(form, "lb_log").Text);
                 Assert.Equal("100%", Ui.Get<Label>(form, "lb_persent").Text);
@@ -49,7 +54,8 @@ namespace Tests
             using (MainForm form = new MainForm())
             {
                 form.Show();
-                Ui.Set(form, "sourcePath", source);
+                // Ends with the separator, as a drive root such as "C:\" does.
+                Ui.Set(form, "sourcePath", source + Path.DirectorySeparatorChar);
                 Ui.Set(form, "targetPath", target);
                 Assert.Empty(Ui.Click(form, "bt_start"));
             }

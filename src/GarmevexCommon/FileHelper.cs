@@ -32,9 +32,9 @@ namespace GarmevexCommon
                 {
                     if (extensions != null)
                     {
-                        // Substring search in the concatenated list, so entries are written as
-                        // ".ext" runs and must be lowercase to match the lowered extension.
-                        if (extensions.IndexOf(fileInfo.Extension.ToLower()) != -1)
+                        // Entries are written as lowercase ".ext" runs. The extension must be a
+                        // whole entry: followed by the next "." or the end, and not empty.
+                        if (fileInfo.Extension.Length > 0 && (extensions + ".").IndexOf(fileInfo.Extension.ToLower() + ".") != -1)
                         {
                             files.Add(fileInfo);
                         }

@@ -165,9 +165,11 @@ namespace PDFConverterWin
             lb_log.Text = "扫描选中文件夹下所有的Word、Excel、PPT中...";
             List<FileInfo> files = FileHelper.GetAllFiles(new DirectoryInfo(sourceFolderPath), suffix);
             lb_log.Text = "待转换文件总数：" + files.Count + "，开始转换：";
+            // A drive root such as "C:\" ends with the separator, which the paths below add themselves.
+            sourceFolderPath = sourceFolderPath.TrimEnd(Path.DirectorySeparatorChar);
             //初始化进度
-            pb_present.Value = 1;
-            pb_present.Minimum = 1;
+            pb_present.Value = 0;
+            pb_present.Minimum = 0;
             pb_present.Maximum = files.Count;
             pb_present.Step = 1;
             for (int i = 0; i < files.Count; i++)
