@@ -49,9 +49,12 @@ namespace Tests
             using (MainForm form = new MainForm())
             {
                 form.Show();
-                Ui.Set(form, "sourcePath", source);
+                // Ends with the separator, as a drive root such as "C:\" does.
+                Ui.Set(form, "sourcePath", source + Path.DirectorySeparatorChar);
                 Ui.Set(form, "targetPath", target);
                 Ui.Get<TextBox>(form, "tb_content").Text = "MARK";
+                // The bar as a run on a folder with no images leaves it.
+                Ui.Get<ProgressBar>(form, "pb_present").Maximum = 0;
                 Assert.Empty(Ui.Click(form, "bt_start"));
             }
             string output = Directory.GetDirectories(target).Single();

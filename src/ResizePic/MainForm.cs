@@ -198,10 +198,16 @@ namespace ResizePic
                 if (Auth.checkAuth())
                 {
                     // process() runs synchronously on this thread, so the button stays disabled
-                    // until every file is done.
+                    // until every file is done, or one fails.
                     bt_start.Enabled = false;
-                    process();
-                    bt_start.Enabled = true;
+                    try
+                    {
+                        process();
+                    }
+                    finally
+                    {
+                        bt_start.Enabled = true;
+                    }
                 }
             }
 		}
@@ -216,10 +222,10 @@ namespace ResizePic
             DirectoryInfo dir = new DirectoryInfo(sourcePath);
             List<FileInfo> flist = FileHelper.GetAllFiles(dir,fileTypes);
             lb_log.Text = "Total files to process: " + flist.Count + ", starting...";
-            // Value is set while the default range still holds 1, so raising Minimum to 1
-            // afterwards keeps Value in range. Each file then steps the bar once toward Count.
-            pb_present.Value = 1;
-            pb_present.Minimum = 1;
+            // Value is set while the range still holds 0, whatever the last run left. Each file
+            // then steps the bar once toward Count.
+            pb_present.Value = 0;
+            pb_present.Minimum = 0;
             pb_present.Maximum = flist.Count;
             pb_present.Step = 1;
             // The folder name has one-second precision, so each run in a different second writes
@@ -228,6 +234,8 @@ namespace ResizePic
             if (!Directory.Exists(tpath)) Directory.CreateDirectory(tpath);
 
 			int fn = flist.Count;
+            // A drive root such as "C:\" ends with the separator, which the paths below add themselves.
+            string source = sourcePath.TrimEnd(Path.DirectorySeparatorChar);
             for (int i = 0; i < flist.Count;i++ )
             {
                 FileInfo fi = flist[i];
@@ -237,12 +245,12 @@ namespace ResizePic
                 string fpath = fi.FullName;
                 // This maps the source tree onto the output folder, e.g. C:\in\a\b.jpg becomes
                 // <tpath>\a\b.jpg.
-                fpath = fpath.Replace(sourcePath, tpath);
+                fpath = fpath.Replace(source, tpath);
                 string path0 = tpath;
                 // For C:\in\a\b.jpg this gives "\a", which splits into "" and "a". The empty first
                 // part only re-adds the existing output folder. A file at the top level gives ""
                 // and creates nothing new.
-                string relativePath = fi.FullName.Replace(sourcePath, "").Replace(Path.DirectorySeparatorChar + fi.Name, "");
+                string relativePath = fi.FullName.Replace(source, "").Replace(Path.DirectorySeparatorChar + fi.Name, "");
                 string[] arr = relativePath.Split(new char[] { Path.DirectorySeparatorChar });
                 foreach (string folderName in arr)
                 {
