@@ -31,6 +31,7 @@ namespace Tests
             foreach (string name in new[] { "b.docx", Path.Combine("sub", "c.pdf"), "d.pptx" })
                 Ui.Make(Path.Combine(source, name), lines);
             File.WriteAllText(Path.Combine(source, "e.csv"), "not read");
+            File.WriteAllText(Path.Combine(source, "f.txt"), "");
             using (MainForm form = Open(new object[] { "姓名", "姓名：", @"\r", null }, new object[] { "年龄", "年龄：", "岁", null }))
             {
                 Ui.Set(form, "sourcePath", source);
@@ -44,9 +45,12 @@ namespace Tests
                 ISheet sheet = new XSSFWorkbook(stream).GetSheetAt(0);
                 Func<int, string[]> row = i => sheet.GetRow(i).Cells.Select(c => c.StringCellValue).ToArray();
                 Assert.Equal(new[] { "姓名", "年龄", "源文档" }, row(0));
-                Assert.Equal(4, sheet.LastRowNum);
-                Assert.Equal(new[] { "a.txt", "b.docx", "c.pdf", "d.pptx" }, Enumerable.Range(1, 4).Select(i => Path.GetFileName(row(i)[2])).OrderBy(n => n));
-                Assert.All(Enumerable.Range(1, 4), i => Assert.Equal(new[] { "张三", "30" }, row(i).Take(2)));
+                Assert.Equal(5, sheet.LastRowNum);
+                string[][] rows = Enumerable.Range(1, 5).Select(row).OrderBy(r => Path.GetFileName(r[2])).ToArray();
+                Assert.Equal(new[] { "a.txt", "b.docx", "c.pdf", "d.pptx", "f.txt" }, rows.Select(r => Path.GetFileName(r[2])));
+                Assert.All(rows.Take(4), r => Assert.Equal(new[] { "张三", "30" }, r.Take(2)));
+                // A file without text gives empty cells, not a stopped run.
+                Assert.Equal(new[] { "", "" }, rows[4].Take(2));
             }
             Assert.True(Ui.WasOpened(excel));
         }

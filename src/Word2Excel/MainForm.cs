@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
+using System.Text.RegularExpressions;
 using GarmevexCommon;
 
 namespace Word2Excel
@@ -241,11 +242,11 @@ namespace Word2Excel
                 // 2. 列数正常则开始遍历文档
                 lb_log.Text = "待处理文件总数：" + allFileInfos.Count + "，开始转换：";
 
-                // Value starts at 1 and PerformStep runs once per file, so after the first file
-                // the bar already shows 2 of Maximum and stays capped at Maximum.
-                pb_present.Minimum = 1;
+                // Value starts at 0 and PerformStep runs once per file, so the bar shows the same
+                // count as the percentage and is full at the last file.
+                pb_present.Minimum = 0;
                 pb_present.Maximum = allFileInfos.Count;
-                pb_present.Value = 1;
+                pb_present.Value = 0;
                 pb_present.Step = 1;  //设置每次增长比例
 
                 for (int i = 0; i < allFileInfos.Count; i++)
@@ -273,7 +274,7 @@ namespace Word2Excel
                     else if (suffixName.Equals(".pdf"))
                     {
                         // 处理pdf
-                        content = TXTHelper.PDFToString(fileInfo.FullName).Replace(" ", "");
+                        content = TXTHelper.PDFToString(fileInfo.FullName)?.Replace(" ", "");
                     }
                     else if (suffixName.Equals(".txt"))
                     {
@@ -286,9 +287,9 @@ namespace Word2Excel
                         content = TXTHelper.PPTToString(fileInfo.FullName);
                     }
 
-                    // Any file that yields null or empty text stops the whole run, and no Excel
-                    // file is written for files already read.
-                    if (String.IsNullOrEmpty(content))
+                    // A file that cannot be read (null) stops the whole run, and no Excel file is
+                    // written for files already read. A file without text gives a row of empty cells.
+                    if (content == null)
                     {
                         MessageBox.Show("检测到有待处理文档被打开,请关闭已打开的文档再重试");
                         return;
@@ -533,13 +534,13 @@ namespace Word2Excel
             {
                 string path = fi.FileName;
                 DataTable dt = new DataTable();
-
+                StreamReader sr = null;
                 try
                 {
                     //打开文件
              
                     FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read);
-                    StreamReader sr = new StreamReader(fs, System.Text.Encoding.Default);
+                    sr = new StreamReader(fs, System.Text.Encoding.Default);
                     //记录每次读取的一行记录
                     string strLine = "";
                     //记录每行记录中的字段数
@@ -550,17 +551,17 @@ namespace Word2Excel
                     //标示是否是读取的第一行
                     while ((strLine = sr.ReadLine()) != null)
                     {
-                        // Splitting on every comma ignores quoting, so a keyword holding a comma
-                        // shifts the later fields into the wrong cells.
-                        aryLine = strLine.Split(new char[] { ',' });
+                        // Splits only on commas outside quotes, so a keyword holding a comma stays
+                        // in its own cell.
+                        aryLine = Regex.Split(strLine, ",(?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)");
 
                         if (IsFirst == true)
                         {
                             //创建列
                             IsFirst = false;
                             // The header line sets the column count; a later line with fewer
-                            // fields makes aryLine[j] throw, which the empty catch swallows so
-                            // nothing is loaded.
+                            // fields makes aryLine[j] throw, which the catch reports, and nothing
+                            // is loaded.
                             columnCount = aryLine.Length;
                             //创建列 
                             for (int i = 0; i < columnCount; i++)
@@ -607,9 +608,13 @@ namespace Word2Excel
                     this.dgv_excel.DataSource = dt;
                
                 }
-                catch
+                catch (Exception ex)
                 {
-                    
+                    MessageBox.Show(ex.Message, "导入错误", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                finally
+                {
+                    if (sr != null) sr.Close();
                 }
              }
         }

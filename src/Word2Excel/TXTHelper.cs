@@ -15,7 +15,7 @@ namespace Word2Excel
 {
     /// <summary>
     /// Reads the text of each document type and writes the extracted table to Excel. A file that
-    /// cannot be read gives null or "", which MainForm reports.
+    /// cannot be read gives null, which MainForm reports; one without text gives "".
     /// </summary>
     class TXTHelper
     {
@@ -76,7 +76,7 @@ namespace Word2Excel
             }
             catch (Exception)
             {
-                return "";
+                return null;
             }
             return text.ToString();
         }
