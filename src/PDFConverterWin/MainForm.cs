@@ -201,7 +201,7 @@ namespace PDFConverterWin
                     }
                 }
                 //输出进度
-                int persent = (int)((float)(i + 1) / (float)files.Count * 100);
+                int persent = (int)((float)(i + 1) / files.Count * 100);
                 // Example: the third of eight files gives 3/8*100 = 37.5, truncated to 37%.
                 lb_persent.Text = persent + "%";
                 // Progress advances before the existence check, so skipped files still count.

@@ -375,7 +375,7 @@ namespace Word2Excel
                     foreach (String k in start_keywords)
                     {
                         keyLength = k.Length;
-                        start_index = content.IndexOf(k.ToString());
+                        start_index = content.IndexOf(k);
                         if (start_index != -1) {
                             break;
                         }
@@ -511,7 +511,7 @@ namespace Word2Excel
                     }
                     sw.Close();
                     myStream.Close();
-                    MessageBox.Show("数据被导出到：" + sf.FileName.ToString(), "导出完毕", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("数据被导出到：" + sf.FileName, "导出完毕", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 catch (Exception ex)
                 {
