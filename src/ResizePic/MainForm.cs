@@ -233,14 +233,11 @@ namespace ResizePic
             string tpath = targetPath + Path.DirectorySeparatorChar + "ModifiedImages_" + DateTime.Now.ToString("yyyyMMddHHmmss");
             if (!Directory.Exists(tpath)) Directory.CreateDirectory(tpath);
 
-			int fn = flist.Count;
             // A drive root such as "C:\" ends with the separator, which the paths below add themselves.
             string source = sourcePath.TrimEnd(Path.DirectorySeparatorChar);
             for (int i = 0; i < flist.Count;i++ )
             {
                 FileInfo fi = flist[i];
-
-                string ftype = fi.Extension.ToLower();
 
                 string fpath = fi.FullName;
                 // This maps the source tree onto the output folder, e.g. C:\in\a\b.jpg becomes
@@ -260,9 +257,9 @@ namespace ResizePic
                         Directory.CreateDirectory(path0);
                     }
                 }
-                // Percentage of files handled so far, e.g. the 3rd of 8 gives 37. fn is never zero
-                // here because the loop runs only when the list has items.
-                int per = (int)(((float)(i+1)/(float)fn) * 100);
+                // Percentage of files handled so far, e.g. the 3rd of 8 gives 37. flist.Count is never
+                // zero here because the loop runs only when the list has items.
+                int per = (int)(((float)(i+1)/flist.Count) * 100);
                 lb_persent.Text = per.ToString() + "%";
                 pb_present.PerformStep();
                 // Progress is advanced before this check, so skipped files still count toward the
