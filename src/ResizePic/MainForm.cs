@@ -73,9 +73,9 @@ namespace ResizePic
 			fbd.Description = "Select the folder containing images to be processed";
 			if (fbd.ShowDialog() == DialogResult.OK)
 			{
-				string fno = fbd.SelectedPath;
-				lb_source_path.Text = fno;
-				sourcePath = fno;
+				string foldPath = fbd.SelectedPath;
+				lb_source_path.Text = foldPath;
+				sourcePath = foldPath;
 			}
 		}
 
@@ -91,9 +91,9 @@ namespace ResizePic
 				fbd.Description = "Select the folder to save the processed images";
 				if (fbd.ShowDialog() == DialogResult.OK)
 				{
-					string fno = fbd.SelectedPath;
-					lb_target_path.Text = fno;
-					targetPath = fno;
+					string foldPath = fbd.SelectedPath;
+					lb_target_path.Text = foldPath;
+					targetPath = foldPath;
 				}
 			}
 			else
@@ -243,18 +243,18 @@ namespace ResizePic
                 // This maps the source tree onto the output folder, e.g. C:\in\a\b.jpg becomes
                 // <tpath>\a\b.jpg.
                 fpath = fpath.Replace(source, tpath);
-                string path0 = tpath;
+                string targetFolder = tpath;
                 // For C:\in\a\b.jpg this gives "\a", which splits into "" and "a". The empty first
                 // part only re-adds the existing output folder. A file at the top level gives ""
                 // and creates nothing new.
                 string relativePath = fi.FullName.Replace(source, "").Replace(Path.DirectorySeparatorChar + fi.Name, "");
-                string[] arr = relativePath.Split(new char[] { Path.DirectorySeparatorChar });
-                foreach (string folderName in arr)
+                string[] folders = relativePath.Split(new char[] { Path.DirectorySeparatorChar });
+                foreach (string folderName in folders)
                 {
-                    path0 = path0 + Path.DirectorySeparatorChar + folderName;
-                    if (!Directory.Exists(path0))
+                    targetFolder = targetFolder + Path.DirectorySeparatorChar + folderName;
+                    if (!Directory.Exists(targetFolder))
                     {
-                        Directory.CreateDirectory(path0);
+                        Directory.CreateDirectory(targetFolder);
                     }
                 }
                 // Percentage of files handled so far, e.g. the 3rd of 8 gives 37. flist.Count is never
